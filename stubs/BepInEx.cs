@@ -5,7 +5,6 @@ using UnityEngine;
 
 namespace BepInEx;
 
-[AttributeUsage(AttributeTargets.Class)]
 public class BepInPlugin(string GUID, string Name, string Version) : Attribute
 {
     public string GUID = GUID, Name = Name, Version = Version;
